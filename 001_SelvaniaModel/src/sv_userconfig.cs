@@ -1,0 +1,6 @@
+namespace Selvania.Model
+{
+    public class sv_userconfig
+    {
+    }
+}
