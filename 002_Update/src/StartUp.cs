@@ -20,8 +20,9 @@ namespace Update
 			{
 				process.Kill();
 			}
-			// No argument or "reduce" restores from Backup. "update" backs up, then copies. Any
-			// other argument exits without a window.
+			// No argument or "reduce" restores from Backup. "update" backs up, then copies. "build"
+			// opens the Build window that makes the update packages. Any other argument exits
+			// without a window.
 			if (args == null || args.Length == 0 || (args[0] == "reduce"))
 			{
 				app.Run(new Replace(true));
@@ -29,6 +30,10 @@ namespace Update
 			else if (args[0] == "update")
 			{
 				app.Run(new Replace(false));
+			}
+			else if (args[0] == "build")
+			{
+				app.Run(new Build());
 			}
 		}
 	}
