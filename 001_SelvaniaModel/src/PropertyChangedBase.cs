@@ -3,7 +3,8 @@ using System.ComponentModel;
 namespace Selvania.Model
 {
     /// <summary>
-    /// Base of the models bound to screens; their setters report changes through PropertyChangedBaseEx.Set.
+    /// Base of the models bound to screens; their setters report changes through
+    /// PropertyChangedBaseEx.Set.
     /// </summary>
     public class PropertyChangedBase : INotifyPropertyChanged
     {
