@@ -62,7 +62,10 @@ namespace Update
 		{
 			// Returns false when nothing with this name is pending. A null name throws.
 			var hash_code = name.GetHashCode();
-			return delayQueue.Remove(hash_code);
+			lock (delayQueue)
+			{
+				return delayQueue.Remove(hash_code);
+			}
 		}
 
 		#region 同步

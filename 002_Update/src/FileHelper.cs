@@ -64,16 +64,17 @@ namespace Update
 		/// <summary>
 		/// Copies in chunks of at most 4096 bytes through chained BeginRead callbacks and returns
 		/// before the copy ends. The callback gets (true, read/total) after each chunk and (false,
-		/// 0) if setup throws. A 10000-byte file reports 0.4096, 0.8192 and 1.
+		/// 0) if setup or a chunk throws. A 10000-byte file reports 0.4096, 0.8192 and 1.
 		/// </summary>
 		public static void CopyToAsync(FileInfo s_file, FileInfo t_file, Action<Tuple<bool, double>> callback)
 		{
+			FileStream s_stream = null, t_stream = null;
 			try
 			{
 				int buff_size = 4096;
 
-				FileStream s_stream = s_file.OpenRead();
-				FileStream t_stream = t_file.Create();
+				s_stream = s_file.OpenRead();
+				t_stream = t_file.Create();
 
 				int total_length = (int)s_stream.Length;
 				int read_length = 0;
@@ -103,17 +104,33 @@ namespace Update
 					byte[] buff = new byte[Math.Min(buff_size, surplus_length)];
 					s_stream.BeginRead(buff, 0, buff.Length, new AsyncCallback((ar) =>
 					{
-						read_length += s_stream.EndRead(ar);
-						t_stream.Write(buff, 0, buff.Length);
-						double progress = (double)read_length / total_length;
-						callback(new Tuple<bool, double>(true, progress));
-						cycle();
+						try
+						{
+							int length = s_stream.EndRead(ar);
+							// A source that shrank during the copy ends it as a failure.
+							if (length == 0)
+								throw new EndOfStreamException(s_file.FullName);
+							read_length += length;
+							t_stream.Write(buff, 0, length);
+							double progress = (double)read_length / total_length;
+							callback(new Tuple<bool, double>(true, progress));
+							cycle();
+						}
+						catch (Exception e)
+						{
+							s_stream.Close();
+							t_stream.Close();
+							Logger.Error(e.Message, e);
+							callback(new Tuple<bool, double>(false, 0d));
+						}
 					}), null);
 				});
 				cycle();
 			}
 			catch(Exception e)
 			{
+				s_stream?.Close();
+				t_stream?.Close();
 				Logger.Error(e.Message, e);
 				callback(new Tuple<bool, double>(false, 0d));
 			}
