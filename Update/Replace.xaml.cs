@@ -21,7 +21,7 @@ namespace Update
 		private int locker = 0; //0未锁定 1锁定
 		private string folder_update = "Update";
 		private string folder_backup = "Backup";
-		private bool flag;//true还原 false升级
+		private bool restore;//true还原 false升级
 
 		/// <summary>
 		/// Count of failed copies in the current pass. It is reset before each pass and read only
@@ -29,10 +29,10 @@ namespace Update
 		/// </summary>
 		private int error;
 
-		public Replace(bool flag = false)
+		public Replace(bool restore = false)
 		{
 			InitializeComponent();
-			this.flag = flag;
+			this.restore = restore;
 
 			this.Loaded += OnLoaded;
 		}
@@ -57,7 +57,7 @@ namespace Update
 		/// </summary>
 		private void OnLoaded(object sender, RoutedEventArgs e)
 		{
-			if (flag)
+			if (restore)
 			{
 				run_title.Text = "正在还原：";
 				ThreadPool.QueueUserWorkItem(Restore);
@@ -144,19 +144,19 @@ namespace Update
 			{
 				run_title.Text = "正在复制：";
 			});
-			var s_dir = new DirectoryInfo(Environment.CurrentDirectory);
-			var t_dir = new DirectoryInfo(folder_update);
+			var s_dir = new DirectoryInfo(folder_update);
+			var t_dir = new DirectoryInfo(Environment.CurrentDirectory);
 			error = 0;
 			// update.xml is skipped here and copied only after every other file succeeds, so the
 			// installed manifest changes only on a complete update.
-			CopyTo(t_dir, s_dir, s_dir + @"\update.xml");
+			CopyTo(s_dir, t_dir, t_dir + @"\update.xml");
 			while (Interlocked.CompareExchange(ref locker, 0, 0) != 0)
 			{
 				Thread.Yield();
 			}
 			if (error == 0)
 			{
-				File.Copy(t_dir + @"\update.xml", s_dir + @"\update.xml", true);
+				File.Copy(s_dir + @"\update.xml", t_dir + @"\update.xml", true);
 				// The Update folder is kept after a failure so the remaining files can be copied
 				// by hand.
 				FileHelper.DeleteFolderFiles(folder_update);
@@ -265,21 +265,21 @@ namespace Update
 
 
 		/// <summary>
-		/// Walks s_dir. For each file or subfolder that also exists under dir, it copies dir's
-		/// version to the matching place under t_dir. Entries missing from dir are skipped.
+		/// Walks dir. For each file or subfolder that also exists under s_dir, it copies s_dir's
+		/// version to the matching place under t_dir. Entries missing from s_dir are skipped.
 		/// </summary>
-		private void Backup(DirectoryInfo dir, DirectoryInfo t_dir, DirectoryInfo s_dir)
+		private void Backup(DirectoryInfo s_dir, DirectoryInfo t_dir, DirectoryInfo dir)
 		{
 			//文件
-			var file_infos = s_dir.GetFiles();
+			var file_infos = dir.GetFiles();
 			foreach (var fi in file_infos)
 			{
-				string s_file = fi.FullName.Replace(s_dir.FullName, dir.FullName);
+				string s_file = fi.FullName.Replace(dir.FullName, s_dir.FullName);
 				if (!File.Exists(s_file))
 				{
 					continue;
 				}
-				string t_file = fi.FullName.Replace(s_dir.FullName, t_dir.FullName);
+				string t_file = fi.FullName.Replace(dir.FullName, t_dir.FullName);
 
 				while (Interlocked.Exchange(ref locker, 1) != 0)
 				{
@@ -309,17 +309,17 @@ namespace Update
 				});
 			}
 			//文件夹
-			var dir_infos = s_dir.GetDirectories();
-			foreach (var s_di in dir_infos)
+			var dir_infos = dir.GetDirectories();
+			foreach (var di in dir_infos)
 			{
-				string s_folder = s_di.FullName.Replace(s_dir.FullName, dir.FullName);
+				string s_folder = di.FullName.Replace(dir.FullName, s_dir.FullName);
 				if (!Directory.Exists(s_folder))
 				{
 					continue;
 				}
-				string t_folder = s_di.FullName.Replace(s_dir.FullName, t_dir.FullName);
+				string t_folder = di.FullName.Replace(dir.FullName, t_dir.FullName);
 				Directory.CreateDirectory(t_folder);
-				Backup(new DirectoryInfo(s_folder), new DirectoryInfo(t_folder), s_di);//递归
+				Backup(new DirectoryInfo(s_folder), new DirectoryInfo(t_folder), di);//递归
 			}
 		}
 	}
