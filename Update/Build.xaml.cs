@@ -79,7 +79,7 @@ namespace Update
 						Dictionary<string, string> dic = new Dictionary<string, string>();
 
 						// Each edition gets its own dictionary and manifest.
-						GetMD5(dir_info, dir_info.FullName, dir_info.Name, ref dic);
+						CopyAndHash(dir_info, dir_info.FullName, dir_info.Name, ref dic);
 
 						BuildXml(dir_info, dic);
 					}
@@ -91,7 +91,7 @@ namespace Update
 			});
 		}
 		
-		private void GetMD5(DirectoryInfo dir, string full_name, string name, ref Dictionary<string, string> dic)
+		private void CopyAndHash(DirectoryInfo dir, string full_name, string name, ref Dictionary<string, string> dic)
 		{
 			var file_infos = dir.GetFiles();
 			foreach (var fi in file_infos)
@@ -109,7 +109,7 @@ namespace Update
 				Directory.CreateDirectory(Path.GetDirectoryName(folder_update + path));
 				File.Copy(fi.FullName, folder_update + path, true);
 
-				string hash = FileHelper.GetFileMD5(fi);
+				string hash = FileHelper.GetFileHash(fi);
 				// The edition name is dropped: \Ed\bin\a.dll.xml becomes the key \bin\a.dll.xml.
 				// Dictionary.Add throws on a duplicate key.
 				dic.Add(path.Substring(name.Length + 1), hash);
@@ -122,7 +122,7 @@ namespace Update
 				{
 					continue;
 				}
-				GetMD5(di, full_name, name, ref dic); //递归
+				CopyAndHash(di, full_name, name, ref dic); //递归
 			}
 		}
 

@@ -40,7 +40,7 @@ namespace Update
 		/// Uses the framework's default HashAlgorithm. The result is hex pairs joined by hyphens,
 		/// e.g. "0A-1B-…", and Build writes this value into the manifest.
 		/// </summary>
-		public static string GetFileMD5(FileInfo file)
+		public static string GetFileHash(FileInfo file)
 		{
 			HashAlgorithm algorithm = HashAlgorithm.Create();
 
@@ -55,9 +55,9 @@ namespace Update
 
 		public static bool CompareFile(FileInfo s_file, FileInfo t_file)
 		{
-			var s_file_md5 = GetFileMD5(s_file);
-			var t_file_md5 = GetFileMD5(t_file);
-			return s_file_md5 == t_file_md5;
+			var s_file_hash = GetFileHash(s_file);
+			var t_file_hash = GetFileHash(t_file);
+			return s_file_hash == t_file_hash;
 		}
 
 

@@ -117,14 +117,14 @@ namespace Tests
 		}
 
 		[Fact]
-		public void GetFileMD5_GivesHyphenatedDefaultHash_AndCompareFileUsesIt()
+		public void GetFileHash_GivesHyphenatedDefaultHash_AndCompareFileUsesIt()
 		{
 			var abc = Write("abc.txt", Encoding.ASCII.GetBytes("abc"));
 			var same = Write("same.txt", Encoding.ASCII.GetBytes("abc"));
 			var other = Write("other.txt", Encoding.ASCII.GetBytes("abd"));
 
 			// The framework's default HashAlgorithm is SHA-1.
-			Assert.Equal("A9-99-3E-36-47-06-81-6A-BA-3E-25-71-78-50-C2-6C-9C-D0-D8-9D", FileHelper.GetFileMD5(abc));
+			Assert.Equal("A9-99-3E-36-47-06-81-6A-BA-3E-25-71-78-50-C2-6C-9C-D0-D8-9D", FileHelper.GetFileHash(abc));
 			Assert.True(FileHelper.CompareFile(abc, same));
 			Assert.False(FileHelper.CompareFile(abc, other));
 		}
