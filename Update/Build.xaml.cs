@@ -84,10 +84,10 @@ namespace Update
 						BuildXml(dir_info, dic);
 					}
 				}
-				this.Dispatcher.Invoke(new Action(() =>
+				this.Dispatcher.Invoke(() =>
 				{
 					this.txt_tips.Text = "update.xml文件已生成";
-				}));
+				});
 			});
 		}
 		

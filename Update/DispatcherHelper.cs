@@ -80,11 +80,11 @@ namespace Update
 
 		public static void Invoke<T1>(Action<T1> action, T1 arg1, DispatcherPriority priority = DispatcherPriority.Normal)
 		{
-			dispatcher.Invoke(new Action<T1>((t1) => { action(t1); }), priority, arg1);
+			dispatcher.Invoke(action, priority, arg1);
 		}
 		public static void Invoke<T1, T2>(Action<T1, T2> action, T1 arg1, T2 arg2, DispatcherPriority priority = DispatcherPriority.Normal)
 		{
-			dispatcher.Invoke(new Action<T1, T2>((t1, t2) => { action(t1, t2); }), priority, arg1, arg2);
+			dispatcher.Invoke(action, priority, arg1, arg2);
 		}
 
 		#endregion 同步
@@ -101,11 +101,11 @@ namespace Update
 
 		public static void BeginInvoke<T1>(Action<T1> action, T1 arg1, DispatcherPriority priority = DispatcherPriority.Normal)
 		{
-			dispatcher.BeginInvoke(new Action<T1>((t1) => { action(t1); }), priority, arg1);
+			dispatcher.BeginInvoke(action, priority, arg1);
 		}
 		public static void BeginInvoke<T1, T2>(Action<T1, T2> action, T1 arg1, T2 arg2, DispatcherPriority priority = DispatcherPriority.Normal)
 		{
-			dispatcher.BeginInvoke(new Action<T1, T2>((t1, t2) => { action(t1, t2); }), priority, arg1, arg2);
+			dispatcher.BeginInvoke(action, priority, arg1, arg2);
 		}
 
 		#endregion 异步

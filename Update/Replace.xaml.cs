@@ -46,7 +46,7 @@ namespace Update
 			Close();
 		}
 
-		protected override void OnMouseLeftButtonDown(System.Windows.Input.MouseButtonEventArgs e)
+		protected override void OnMouseLeftButtonDown(MouseButtonEventArgs e)
 		{
 			base.OnMouseLeftButtonDown(e);
 			DragMove();
@@ -162,12 +162,12 @@ namespace Update
 				FileHelper.DeleteFolderFiles(folder_update);
 			}
 
-			DispatcherHelper.BeginInvoke(new Action(() =>
+			DispatcherHelper.BeginInvoke(() =>
 			{
 				run_path.Text = string.Empty;
 				run_title.Text = error == 0 ? "更新完成" : $"有{error}个文件复制失败，您可能需要手动从[Update]文件夹覆盖！"; 
 				btn.Visibility = Visibility.Visible;
-			}));
+			});
 		}
 
 		/// <summary>
@@ -196,12 +196,12 @@ namespace Update
 				FileHelper.DeleteFolderFiles(folder_backup);
 			}
 
-			DispatcherHelper.BeginInvoke(new Action(() =>
+			DispatcherHelper.BeginInvoke(() =>
 			{
 				run_path.Text = string.Empty;
 				run_title.Text = error == 0 ? "还原完成" : $"有{error}个文件复制失败，您可能需要手动从[Backup]文件夹覆盖！";
 				btn.Visibility = Visibility.Visible;
-			}));
+			});
 		}
 
 		/// <summary>
