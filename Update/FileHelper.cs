@@ -69,6 +69,14 @@ namespace Update
 		public static void CopyToAsync(FileInfo s_file, FileInfo t_file, Action<Tuple<bool, double>> callback)
 		{
 			FileStream s_stream = null, t_stream = null;
+			// The one failure path, for setup and for each chunk: close what was opened, log, report.
+			Action<Exception> fail = e =>
+			{
+				s_stream?.Close();
+				t_stream?.Close();
+				Logger.Error(e.Message, e);
+				callback(new Tuple<bool, double>(false, 0d));
+			};
 			try
 			{
 				int buff_size = 4096;
@@ -118,10 +126,7 @@ namespace Update
 						}
 						catch (Exception e)
 						{
-							s_stream.Close();
-							t_stream.Close();
-							Logger.Error(e.Message, e);
-							callback(new Tuple<bool, double>(false, 0d));
+							fail(e);
 						}
 					}), null);
 				});
@@ -129,10 +134,7 @@ namespace Update
 			}
 			catch(Exception e)
 			{
-				s_stream?.Close();
-				t_stream?.Close();
-				Logger.Error(e.Message, e);
-				callback(new Tuple<bool, double>(false, 0d));
+				fail(e);
 			}
 		}
 	}
